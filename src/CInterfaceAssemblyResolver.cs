@@ -19,7 +19,7 @@ namespace c {
                 CInterfaceAssemblyResolver.m_path = value + "\\NationalInstruments.LabVIEW110.dll";
             }
         }
-        public static Assembly Resolver(object __unnamed000, ResolveEventArgs args) {
+        public static Assembly Resolver(object sender, ResolveEventArgs args) {
             String assemblyName;
             Assembly assembly = null;
             try {
