@@ -28,12 +28,12 @@ namespace c {
                     assemblyName = assemblyName.Trim();
                     // Prefix match, so a full display name with version and culture still matches.
                     if (string.Compare(
-                        assemblyName.ToLower(System.Globalization.CultureInfo.InvariantCulture),
+                        assemblyName.ToLower(CultureInfo.InvariantCulture),
                         0,
                         "nationalinstruments.labview110",
                         0,
                         "nationalinstruments.labview110".Length, true,
-                        System.Globalization.CultureInfo.InvariantCulture) == 0) {
+                        CultureInfo.InvariantCulture) == 0) {
                         assembly = Assembly.LoadFrom(
                             CInterfaceAssemblyResolver.m_path);
                     }
